@@ -51,8 +51,7 @@ namespace loginManagerUtils
 		public static long GetFileTimeStamp(string nFile)
 		{
 			// A missing file yields no exception, just a fixed placeholder time.
-			DateTime nTime =  File.GetLastWriteTime(nFile);
-			return nTime.ToFileTime();
+			return File.GetLastWriteTime(nFile).ToFileTime();
 		}
 	}
 }
